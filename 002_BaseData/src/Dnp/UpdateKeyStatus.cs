@@ -1,0 +1,11 @@
+namespace BaseData.Dnp
+{
+	public enum UpdateKeyStatus
+	{
+		None,
+		OK,
+		NotInit,
+		LinkFail,
+		AuthFail,
+	}
+}

@@ -1,0 +1,9 @@
+namespace BaseData.Iec101
+{
+	public enum ModeType
+	{
+		Both,
+		Balanced,
+		Unbalanced,
+	}
+}

@@ -1,0 +1,12 @@
+using System;
+using System.ComponentModel;
+
+namespace BaseData.Iec101
+{
+	[Description("Single Point Information")]
+	public enum Spi
+	{
+		[Description("Off")]	Off = 0x00,
+		[Description("On")]	On = 0x01,
+	}
+}

@@ -1,0 +1,13 @@
+using System.ComponentModel;
+
+namespace BaseData.Messages
+{
+    public enum MessageDirection
+    {
+        MasterSlave, 
+        SlaveMaster, 
+
+        [Browsable(false)]
+        None
+    }
+}
