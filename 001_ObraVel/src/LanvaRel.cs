@@ -18,7 +18,7 @@ namespace ObraVel
 		private const uint		DEVELOPER_ID = 0U;	/* placeholder: developer id */
 		private const uint		LICENSE_ID = 35654U;
 		public static SentinelKey oSentinelKey = new SentinelKey();
-		public static SentinelKeysLicense	oSentinelKeysLicense = new SentinelKeysLicense();
+		public static LanvaRelKeysLicense	oSentinelKeysLicense = new LanvaRelKeysLicense();
 
 		public LanvaRel(bool Verbose)
 		{

@@ -37,7 +37,7 @@ namespace ObraVel
 			return x;
 		}
 
-		public bool IsZenbeVo
+		public bool IsDratedexBcom
 		{
 			set
 			{
