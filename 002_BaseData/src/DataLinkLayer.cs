@@ -57,7 +57,7 @@ namespace BaseData
                 throw new ArgumentNullException("obj");
 
             Length              = obj.Length;
-            Control             = (IecDLControl)obj.Control.Clone();
+            Control             = (IecDLControl)obj.Control?.Clone();
             DestinationAddress  = obj.DestinationAddress;
             SourceAddress       = obj.SourceAddress;
         }

@@ -264,7 +264,7 @@ namespace BaseData
 					{
 						if (objId.PointId != 0x80000000) // if the point id is a valid value 
 						{
-							PointDataVector.Add(new DratedexPointData((DratedexObjectId)objId.Clone(), objId.PointType, objId.PointId++));
+							PointDataVector.Add(new DratedexPointData(objId = (DratedexObjectId)objId.Clone(), objId.PointType, ++objId.PointId));
 						}
 						else
 						{

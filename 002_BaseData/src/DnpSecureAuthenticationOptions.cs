@@ -107,7 +107,7 @@ namespace BaseData
 		}
 
 		[XmlAttribute]
-		[DefaultValue(1000u)]
+		[DefaultValue(2u)]
 		[ProtocolSpecific(new string[] { "DNP3 Serial", "DNP3 LAN/WAN" })]
 		[DisplayName("Max Error Count")]
 		[Description("Enter the maximum error count.")]

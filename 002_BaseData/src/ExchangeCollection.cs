@@ -88,7 +88,7 @@ namespace BaseData
 
         public void Insert(int index, TSExchange exchange)
         {
-            if (index < Count)
+            if (index <= Count)
             {
                 base.Insert(index, exchange);
 

@@ -582,6 +582,7 @@ namespace BaseData
             this.APRfa = obj.APRfa;
             this.APNgd = obj.APNgd;
             this.APNde = obj.APNde;
+            this.APNog = obj.APNog;
 
             this.apSdv = new LongCollection();
             foreach (int v in obj.APSdvCollection)

@@ -75,13 +75,13 @@ namespace BaseData
         {
             get
             {
-                return (dlControl & 0x20) == 0x20;
+                return (dlControl & 0x80) == 0x80;
             }
             set
             {
-                dlControl &= 0xdf;
+                dlControl &= 0x7f;
                 if (value)
-                    dlControl |= 0x20;
+                    dlControl |= 0x80;
             }
         }
 

@@ -145,14 +145,32 @@ namespace BaseData
 		[Description("Exchange values.")]
 		[Category("Exchange Values")]
 		[Browsable(false)]
+		[XmlIgnore]
 		public LongCollection Values
 		{
-			// Values and Items have no setter; XmlSerializer fills such collection properties by
-			// adding to the instance the getter returns, which is why every constructor must
-			// create them.
+			// Values and Items have no setter, which is why every constructor must create them.
+			// XmlSerializer fills Items by adding to the instance the getter returns; Values is
+			// saved and loaded through ValuesXml instead.
 			get
 			{
 				return values;
+			}
+		}
+
+		[XmlArray("Values")]
+		[Browsable(false)]
+		public int[] ValuesXml
+		{
+			// XmlSerializer sets an array property as a whole, so loading replaces the placeholders
+			// that the derived constructors put into Values instead of appending to them.
+			get
+			{
+				return values.ToArray();
+			}
+			set
+			{
+				values.Clear();
+				values.AddRange(value);
 			}
 		}
 

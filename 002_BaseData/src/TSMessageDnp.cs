@@ -47,9 +47,9 @@ namespace BaseData
             if (obj == null)
                 throw new System.ArgumentNullException("obj");
 
-            DataLink            = (DataLinkLayer)obj.DataLink.Clone();
-            Transport           = (TransportLayer)obj.Transport.Clone();
-            Application         = (ApplicationLayer)obj.Application.Clone();
+            DataLink            = (DataLinkLayer)obj.DataLink?.Clone();
+            Transport           = (TransportLayer)obj.Transport?.Clone();
+            Application         = (ApplicationLayer)obj.Application?.Clone();
         }
         public object Clone()
         {

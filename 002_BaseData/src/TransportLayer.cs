@@ -30,7 +30,7 @@ namespace BaseData
             if (obj == null)
                 throw new System.ArgumentNullException("obj");
 
-            Control = (BaseData.Dnp.TPControl)obj.Control.Clone();
+            Control = (BaseData.Dnp.TPControl)obj.Control?.Clone();
         }
         public object Clone()
         {

@@ -20,11 +20,11 @@ namespace BaseData.Dnp
 		[PropertyValueDisplayedAs(new string[] { "On-line", "Restart", "Communications lost", "Remote forced data", "Local forced data", "Roll-over", "Reference check" })]
 		public APObjPIQualities Quality
 		{
-			get{return (APObjPIQualities)(bcQuality & 0x3f);}
+			get{return (APObjPIQualities)(bcQuality & 0x7f);}
 			set 
 			{
-				bcQuality &= 0xc0;
-				bcQuality |= (byte)((byte)value & 0x3f);
+				bcQuality &= 0x80;
+				bcQuality |= (byte)((byte)value & 0x7f);
 			}
 		}
 	

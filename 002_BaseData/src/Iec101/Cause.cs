@@ -54,7 +54,7 @@ namespace BaseData.Iec101
 		[XmlEnum( Name = "Reqcogen" )]	GeneralCounterRequest = 37,
 
 		[Description("Request Counter Group X")]
-		[XmlEnum( Name = "Reqcogen" )]	RequestCounterGroup,
+		[XmlEnum( Name = "Reqcox" )]	RequestCounterGroup,
 
 		[Description("Unknown Type Identification")]
 		[XmlEnum( Name = "Untypeid" )]	UnknownTypeIdentification = 44,
