@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using VisualHint.SmartPropertyGrid;
+using BaseData.Dnp;
 
 namespace BaseData.Iec101
 {
