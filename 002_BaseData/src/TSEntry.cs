@@ -10,7 +10,6 @@ using BaseData.Iec101;
 using BaseData.Dnp;
 using VisualHint.SmartPropertyGrid;
 using BaseData.UITypeEditors;
-using BaseData.UserSecurity;
 
 namespace BaseData
 {

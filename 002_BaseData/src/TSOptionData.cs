@@ -8,6 +8,7 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Xml.Serialization;
+using TSOptions = BaseData.TSEntry;
 
 namespace BaseData
 {
