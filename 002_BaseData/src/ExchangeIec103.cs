@@ -590,7 +590,7 @@ namespace BaseData
                 this.APSdvCollection.Add(v);
             }//foreach
 
-            this.Gin = obj.Gin;
+            this.Gin = (Gin)obj.Gin.Clone();
 
             this.genericDataCollection = new IecAPGenericDataCollection();
             foreach (IecAPGenericData item in obj.APGenericDataCollection)
