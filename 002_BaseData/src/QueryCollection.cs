@@ -66,7 +66,7 @@ namespace BaseData
 
         public void Insert(int index, TSQuery query)
         {
-            if (index < Count)
+            if (index <= Count)
             {
 
                 criticalSection.EnterCS();

@@ -200,7 +200,7 @@ namespace BaseData
 		#region Constructors
 		public TSComponent()
 		{
-			Name = null;
+			Name = String.Empty;
 			WordsPer = 0;
 			Mask = 0;
 			DisplayFormat = DisplayFormat.Positive;

@@ -364,8 +364,7 @@ namespace BaseData
             {
                 data = (data / range) * highVal;
             }
-            string format = String.Format("F3 {0}", volts ? "V" : "ma");
-            return data.ToString(format);
+            return data.ToString("F3") + (volts ? " V" : " ma");
         }
 
         private static string ConvertDefault(DratedexTypeData value, int digits)

@@ -951,6 +951,7 @@ namespace BaseData
             MaxRcv = 8;
             AuthenticationOptions = new DnpSecureAuthenticationOptions();
             HighlightTime = 5;
+            ResetOnStart = true;
             LogFileMaxSize = 0x100000;
             LogFileName = "EventLog.txt";
             LineAnalyzerDuration = 2000;

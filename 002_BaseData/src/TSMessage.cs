@@ -224,6 +224,8 @@ namespace BaseData
             DisplayIcon     = obj.DisplayIcon;
             Displayable     = obj.Displayable;
             ProtocolData    = obj.ProtocolData;
+            CauseEvent      = obj.CauseEvent;
+            ValueVector.AddRange(obj.ValueVector);
         }
         public object Clone()
         {
