@@ -8,6 +8,7 @@ namespace BaseData
     [System.Xml.Serialization.XmlInclude(typeof(ValueObject))]
     [System.Xml.Serialization.XmlInclude(typeof(DigitalData))]
     [System.Xml.Serialization.XmlInclude(typeof(McdData))]
+    [System.Xml.Serialization.XmlInclude(typeof(ByteVector))]
     public abstract class BaseDataItem : IDataItem
     {
         [System.Xml.Serialization.XmlIgnore()]

@@ -81,12 +81,13 @@ namespace BaseData
                 {
                     if (pi.PropertyType.IsEnum)
                     {
-                        int value1 = Enums.EnumValueValue(pi.PropertyType, strList);
-                        pi.SetValue(element, value1, null);
+                        string field = strList.Find(t => t.Trim().StartsWith(Attributes.PropertyDisplayName(typeof(T), pi.Name) + ":"));
+                        if (field != null)
+                            pi.SetValue(element, Enums.EnumValue(pi.PropertyType, field.Substring(field.IndexOf(':') + 1)), null);
                     }
                     else if (pi.PropertyType.IsValueType)
                     {
-                        string fieldName = Attributes.PropertyDescription(typeof(T), pi.Name);
+                        string fieldName = Attributes.PropertyDisplayName(typeof(T), pi.Name);
                         if (!string.IsNullOrEmpty(fieldName))
                         {
                             string field = strList.Find(t => t.StartsWith(fieldName));

@@ -1178,7 +1178,7 @@ namespace BaseData
 		{
 			if(Data.GetType()==typeof(long)&& DataSize<64)
 			{
-				long sign=(long)Data>>dataSize-1;
+				long sign=((long)Data>>dataSize-1)&1;
 				if(sign!=0)
 					Data=(long)Data|(~0L<<DataSize);
 			}

@@ -252,7 +252,7 @@ namespace BaseData
 
     public override bool Equals(object obj)
     {
-      return this.Location.Equals(obj);
+      return obj is ToolStripInfo && this.Location.Equals(((ToolStripInfo)obj).Location);
     }
 
     public override int GetHashCode()
