@@ -1,7 +1,5 @@
 using System;
-using System.IO;
 using System.Linq;
-using System.Xml.Serialization;
 using BaseData;
 using BaseData.Dnp;
 using BaseData.Messages;
@@ -10,17 +8,6 @@ using DLFunction = BaseData.Iec101.DLFunction;
 
 namespace Tests.BaseData
 {
-    internal static class Xml
-    {
-        public static T RoundTrip<T>(T value)
-        {
-            XmlSerializer serializer = new XmlSerializer(typeof(T));
-            StringWriter writer = new StringWriter();
-            serializer.Serialize(writer, value);
-            return (T)serializer.Deserialize(new StringReader(writer.ToString()));
-        }
-    }
-
     public class DnpTests
     {
         [Fact]
