@@ -181,6 +181,9 @@ namespace MelviFen
             {
                 Array.Copy(data, 0, request, 5, count);
             }
+            // Mono's FileStream keeps a buffer of at least 8 bytes and would send the reply bytes
+            // last read into it ahead of the request; flushing first empties it.
+            stream.Flush();
             stream.Write(request, 0, request.Length);
             stream.Flush();
 
