@@ -831,7 +831,7 @@ namespace ObraVel
             else
             {
                 status = (EncryptedLicenseData.Length <= 0);
-                BCOMUSB_Connected = status;
+                BCOMUSB_Connected = !status;
             }
 
             if (status)
