@@ -1,5 +1,3 @@
-using System.Windows.Forms;
-using ObraVel;
 using Xunit;
 
 namespace Tests.ObraVel
@@ -9,14 +7,13 @@ namespace Tests.ObraVel
         [Fact]
         public void FirstScanWithNoDeviceAndNoKeyLocatesNothing()
         {
-            using (WordProducts form = new WordProducts())
+            using (Window window = new Window())
             {
-                form.Show();
-                Assert.True(Forms.PumpUntil(() => Forms.Control(form, "BcomUsbPort").Text == "No BCOM-USB or Sentinel Key Located", 5));
-                Assert.StartsWith("Kelvar License Management Update Tool, Build ", form.Text);
+                Assert.True(Forms.PumpUntil(() => window["BcomUsbPort"] == "No BCOM-USB or Sentinel Key Located", 5));
+                Assert.StartsWith("Kelvar License Management Update Tool, Build ", window.Form.Text);
                 foreach (string name in new[] { "USBPort", "USBSerial", "USBFirmware", "USBValid", "USBTimesRun", "DNP3Cert" })
                 {
-                    Assert.False(Forms.Control(form, name).Visible, name);
+                    Assert.False(Forms.Control(window.Form, name).Visible, name);
                 }
             }
         }
