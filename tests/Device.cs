@@ -41,7 +41,7 @@ namespace Tests
 
         public void Dispose()
         {
-            Process.Start("kill", "-TERM " + script.Id).WaitForExit();
+            Process.Start("bash", "-c \"kill -TERM " + script.Id + "\"").WaitForExit();
             script.WaitForExit(10000);
             Directory.Delete(Folder, true);
         }
