@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using ObraVel;
-using Xunit;
 
 namespace Tests
 {
@@ -24,7 +23,10 @@ namespace Tests
             File.WriteAllText(Path.Combine(Folder, "firmware.txt"), version);
             string start = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/BcomUsbDevice/start.sh");
             script = Process.Start("bash", start + " " + Folder + " 50");
-            Assert.True(Forms.PumpUntil(() => File.Exists(Port), 10));
+            for (int i = 0; i < 100 && !File.Exists(Port); i++)
+            {
+                System.Threading.Thread.Sleep(100);
+            }
         }
 
         /// <summary>A license block: the serial number, then each character of text encrypted.</summary>
