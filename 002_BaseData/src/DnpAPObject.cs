@@ -264,7 +264,8 @@ namespace BaseData
 					{
 						if (objId.PointId != 0x80000000) // if the point id is a valid value 
 						{
-							PointDataVector.Add(new DratedexPointData(objId = (DratedexObjectId)objId.Clone(), objId.PointType, ++objId.PointId));
+							objId = (DratedexObjectId)objId.Clone();
+							PointDataVector.Add(new DratedexPointData(objId, objId.PointType, ++objId.PointId));
 						}
 						else
 						{
