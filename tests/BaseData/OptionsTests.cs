@@ -1,5 +1,3 @@
-using System.IO;
-using System.Xml.Serialization;
 using BaseData;
 using BaseData.Dnp;
 using Xunit;
@@ -8,14 +6,6 @@ namespace Tests.BaseData
 {
     public class OptionsTests
     {
-        static T Reload<T>(T value)
-        {
-            XmlSerializer serializer = new XmlSerializer(typeof(T));
-            StringWriter writer = new StringWriter();
-            serializer.Serialize(writer, value);
-            return (T)serializer.Deserialize(new StringReader(writer.ToString()));
-        }
-
         [Fact]
         public void EntryKeepsDefaultsAndChangesThroughCloneAndXml()
         {
@@ -27,7 +17,7 @@ namespace Tests.BaseData
             entry.Queries.Add(new TSQuery("all", "select *"));
             TSEntry copy = (TSEntry)entry.Clone();
             entry.Queries.Clear();
-            TSEntry loaded = Reload(copy);
+            TSEntry loaded = Xml.RoundTrip(copy);
             Assert.Equal(new object[] { 9600U, "rtu", true, "all", "select *" },
                 new object[] { loaded.BaudRate, loaded.HostName, loaded.ResetOnStart, loaded.Queries[0].Name, loaded.Queries[0].Query });
             Assert.Single(copy.Queries);
@@ -42,7 +32,7 @@ namespace Tests.BaseData
             file.OptionData.ProtocolDefaults.FirstAnalogPoint = 7;
             file.Exchanges.Add(new TSExchange { Name = "Poll", Frequency = 500 });
             file.Exchanges.Add(new ExchangeDnp(APFunction.Read) { Name = "Read" });
-            TSExchangeFileDef loaded = Reload(file);
+            TSExchangeFileDef loaded = Xml.RoundTrip(file);
             Assert.Equal(new object[] { 19200U, 4000, 7, 2 },
                 new object[] { loaded.OptionData.Options.BaudRate, loaded.OptionData.PointInfo.AnalogHigh, loaded.OptionData.ProtocolDefaults.FirstAnalogPoint, loaded.Exchanges.Count });
             Assert.Equal(500U, loaded.Exchanges[0].Frequency);
@@ -80,7 +70,7 @@ namespace Tests.BaseData
             definition.Exchanges.Add(new TSExchange { Name = "Poll" });
             definition.PointInfo.PerAnalogInput = 16;
             definition.ProtocolDefaults.AnalogOutputHigh = 1023;
-            TSProtocolDefinitionCollection list = Reload(new TSProtocolDefinitionCollection { definition });
+            TSProtocolDefinitionCollection list = Xml.RoundTrip(new TSProtocolDefinitionCollection { definition });
             TSProtocolDefinition loaded = Assert.Single(list);
             Assert.Equal(new object[] { "dnp", "DNP3 Serial", "L1", "Rtu/Master", 2U, "Crc", 3U, "Poll", 16U, 1023 },
                 new object[] { loaded.Name, loaded.DisplayName, loaded.License, loaded.Components[0].Name, loaded.Components[0].WordsPer,

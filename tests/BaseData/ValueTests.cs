@@ -1,24 +1,10 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
-using System.Xml.Serialization;
 using BaseData;
 using Xunit;
 
 namespace Tests.BaseData
 {
-    /// <summary>Saves a value as XML and loads it back, as the program's files do.</summary>
-    static class Xml
-    {
-        public static T RoundTrip<T>(T value)
-        {
-            XmlSerializer serializer = new XmlSerializer(typeof(T));
-            StringWriter writer = new StringWriter();
-            serializer.Serialize(writer, value);
-            return (T)serializer.Deserialize(new StringReader(writer.ToString()));
-        }
-    }
-
     public class ValueTests
     {
         static DratedexTypeData Digital(uint value) { return new DratedexTypeData(new DigitalData(value), 32); }
