@@ -203,7 +203,7 @@ namespace BaseData
 
 			GroupType = obj.GroupType;
 			Variation = obj.Variation;
-			Qualifier = obj.Qualifier;
+			Qualifier = (APQualifier)obj.Qualifier.Clone();
 			Range1 = obj.Range1;
 			Range2 = obj.Range2;
 			valueVector = (DratedexTypeDataCollection)obj.Value.Clone();

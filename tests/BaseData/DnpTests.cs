@@ -50,7 +50,8 @@ namespace Tests.BaseData
             DnpAPObject copy = (DnpAPObject)obj.Clone();
             copy.Index[0] = 9;
             copy.PointDataVector[0].PointId.PointId = 9;
-            Assert.Equal(new object[] { 0, 5u }, new object[] { obj.Index[0], obj.PointDataVector[0].PointId.PointId });
+            copy.Qualifier.RangeCode = RangeSpecifierCode.Single16;
+            Assert.Equal(new object[] { 0, 5u, (byte)0x27 }, new object[] { obj.Index[0], obj.PointDataVector[0].PointId.PointId, (byte)obj.Qualifier });
 
             DnpAPObject loaded = Xml.RoundTrip(obj);
             Assert.Equal(new object[] { APObjectType.Binary, 2, (byte)0x27, 2u, 5L }, new object[] { loaded.GroupType, loaded.Variation, (byte)loaded.Qualifier, loaded.Range1, (long)loaded.Value[0] });
