@@ -21,6 +21,9 @@ namespace BaseData
         protected DratedexTimestampBitArray(DratedexTimestampBitArray obj)
             : base(obj)
         {
+            bitTime = obj.bitTime;
+            startTime = obj.startTime;
+            lastTime = obj.lastTime;
         }
 
         public uint BitTime

@@ -46,6 +46,10 @@ namespace Tests.BaseData
             Assert.Equal(0xF0, Line().GetData(ref offset, 8, ref timestamp, false));
             Assert.Equal(new uint[] { 93, 8 }, new[] { timestamp, offset });
             DratedexTimestampBitArray copy = (DratedexTimestampBitArray)Line().Clone();
+            uint copyTimestamp = 0;
+            offset = 0;
+            Assert.Equal(0xF0, copy.GetData(ref offset, 8, ref copyTimestamp, false));
+            Assert.Equal(timestamp, copyTimestamp);
             offset = 8;
             Assert.Equal(0x3C, copy.GetData0(ref offset, 8, ref timestamp, false));
         }
