@@ -90,6 +90,7 @@ namespace Tests.BaseData
                 gin.Group, gin.Entry, gdd.DataType, gdd.DataSize, gdd.Number, gdd.Cont });
             Assert.Equal(new object[] { (ushort)0x0302, 0x00850403u, 0x00050403u, (ushort)0, 0u }, new object[] {
                 (ushort)new Gin(2, 3), (uint)new Gdd(GenericDataType.UI, 4, 5, true), (uint)new Gdd(GenericDataType.UI, 4, 5, false), (ushort)(Gin)null, (uint)(Gdd)null });
+            Assert.Equal(0x00850403u, Gdd.ToValue(gdd));
         }
     }
 }

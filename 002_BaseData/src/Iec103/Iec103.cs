@@ -190,9 +190,9 @@ namespace BaseData.Iec103
 			return 0;
 		}
 
-		public static ushort ToValue(Gin value)
+		public static uint ToValue(Gdd value)
 		{
-			return (ushort)value;
+			return (uint)value;
 		}
 
 		public object Clone()
