@@ -308,7 +308,15 @@ namespace ObraVel
                 }
                 // Next come the product bit mask, then the entitlement date and then the validity
                 // date, each as year, month and day fields.
-                PCode = Convert.ToInt32(LicenseString(UsbByte, ref i));
+                try
+                {
+                    PCode = Convert.ToInt32(LicenseString(UsbByte, ref i));
+                }
+                catch
+                {
+                    MessageBox.Show("Corrupt License File on USB Dongle");
+                    return false;
+                }
                 try
                 {
                     // Each date is built by adding the gap between the parsed field and the
@@ -452,9 +460,15 @@ namespace ObraVel
             {
             }
 
-            // Unlike the year, the month and day here are converted outside any try, so a
-            // non-numeric value throws FormatException to the caller.
-            j = Convert.ToInt32(LicenseString(UsbByte, ref i)) - Vdate.Month;
+            try
+            {
+                j = Convert.ToInt32(LicenseString(UsbByte, ref i)) - Vdate.Month;
+            }
+            catch
+            {
+                MessageBox.Show("Corrupt License File on USB Dongle");
+                return false;
+            }
             try
             {
                 Vdate = Vdate.AddMonths(j);
@@ -463,7 +477,15 @@ namespace ObraVel
             {
             }
 
-            j = Convert.ToInt32(LicenseString(UsbByte, ref i)) - Vdate.Day;
+            try
+            {
+                j = Convert.ToInt32(LicenseString(UsbByte, ref i)) - Vdate.Day;
+            }
+            catch
+            {
+                MessageBox.Show("Corrupt License File on USB Dongle");
+                return false;
+            }
             try
             {
                 Vdate = Vdate.AddDays(j);
@@ -479,7 +501,15 @@ namespace ObraVel
             }
 
             // The entitlement date follows the same steps and the same year check.
-            j = Convert.ToInt32(LicenseString(UsbByte, ref i)) - Edate.Year;
+            try
+            {
+                j = Convert.ToInt32(LicenseString(UsbByte, ref i)) - Edate.Year;
+            }
+            catch
+            {
+                MessageBox.Show("Corrupt License File on USB Dongle");
+                return false;
+            }
             try
             {
                 Edate = Edate.AddYears(j);
@@ -488,7 +518,15 @@ namespace ObraVel
             {
             }
 
-            j = Convert.ToInt32(LicenseString(UsbByte, ref i)) - Edate.Month;
+            try
+            {
+                j = Convert.ToInt32(LicenseString(UsbByte, ref i)) - Edate.Month;
+            }
+            catch
+            {
+                MessageBox.Show("Corrupt License File on USB Dongle");
+                return false;
+            }
             try
             {
                 Edate = Edate.AddMonths(j);
@@ -497,7 +535,15 @@ namespace ObraVel
             {
             }
 
-            j = Convert.ToInt32(LicenseString(UsbByte, ref i)) - Edate.Day;
+            try
+            {
+                j = Convert.ToInt32(LicenseString(UsbByte, ref i)) - Edate.Day;
+            }
+            catch
+            {
+                MessageBox.Show("Corrupt License File on USB Dongle");
+                return false;
+            }
             try
             {
                 Edate = Edate.AddDays(j);
@@ -517,16 +563,40 @@ namespace ObraVel
             LicenseString(UsbByte, ref i);
 
             // A negative run count fails the license.
-            TimesRun = Convert.ToInt32(LicenseString(UsbByte, ref i));
+            try
+            {
+                TimesRun = Convert.ToInt32(LicenseString(UsbByte, ref i));
+            }
+            catch
+            {
+                MessageBox.Show("Corrupt License File on USB Dongle");
+                return false;
+            }
             if (TimesRun < 0)
             {
                 return false;
             }
 
-            // The product code goes through ToInt16, so a value outside the 16-bit range throws
-            // OverflowException.
-            PCode = Convert.ToInt16(LicenseString(UsbByte, ref i));
-            Flags = Convert.ToInt32(LicenseString(UsbByte, ref i));
+            // The product code goes through ToInt16, so a value outside the 16-bit range fails
+            // like a non-numeric field.
+            try
+            {
+                PCode = Convert.ToInt16(LicenseString(UsbByte, ref i));
+            }
+            catch
+            {
+                MessageBox.Show("Corrupt License File on USB Dongle");
+                return false;
+            }
+            try
+            {
+                Flags = Convert.ToInt32(LicenseString(UsbByte, ref i));
+            }
+            catch
+            {
+                MessageBox.Show("Corrupt License File on USB Dongle");
+                return false;
+            }
             return (true);
         }
 
@@ -681,7 +751,7 @@ namespace ObraVel
                     }
                     catch
                     {
-                        break;
+                        continue;
                     }
 
                     sp2.Close();
@@ -911,6 +981,7 @@ namespace ObraVel
             DNP3Cert.Visible = true;
             DNP3CertLabel.Visible = true;
             BCOMUSB_Connected = true;
+            Sentinel_Connected = false;
             // Searches the working directory for firmware files matching this pattern and keeps
             // the one whose number before the extension is highest, with that number in val.
             files = Directory.GetFiles(".", "BCOM-USB-App-v1-10.0.*.hex");

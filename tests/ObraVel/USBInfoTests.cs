@@ -8,6 +8,7 @@ namespace Tests.ObraVel
     {
         [Theory]
         [InlineData("a,b,c,d,e,f,g,h,2O27,6,30,2026,6,30,0,0,0,12,2,2!", "Corrupt License File on USB Dongle")]
+        [InlineData("a,b,c,d,e,f,g,h,2027,O6,30,2026,6,30,0,0,0,12,2,2!", "Corrupt License File on USB Dongle")]
         [InlineData("a,b,c,d,e,f,g,h,1999,6,30,2026,6,30,0,0,0,12,2,2!", null)]
         [InlineData("a,b,c,d,e,f,g,h,2027,6,30,2026,6,30,0,0,0,-1,2,2!", null)]
         public void BadLicenseFailsBeforeItsProductCode(string text, string message)
