@@ -52,7 +52,7 @@ namespace BaseData
                                 {
                                     strVal.Append(",");
                                 }
-                                strVal.AppendFormat("{0}:{1}", value1, pi.GetValue(obj, null));
+                                strVal.AppendFormat(CultureInfo.InvariantCulture, "{0}:{1}", value1, pi.GetValue(obj, null));
                             }
                         }
                     }
@@ -90,7 +90,7 @@ namespace BaseData
                         string fieldName = Attributes.PropertyDisplayName(typeof(T), pi.Name);
                         if (!string.IsNullOrEmpty(fieldName))
                         {
-                            string field = strList.Find(t => t.StartsWith(fieldName));
+                            string field = strList.Find(t => t.StartsWith(fieldName + ":"));
                             if (!string.IsNullOrEmpty(field))
                             {
                                 List<string> strFields = new List<string>(field.Split(':'));
@@ -99,7 +99,7 @@ namespace BaseData
                                     TypeConverter converter = TypeDescriptor.GetConverter(pi.PropertyType);
                                     if (converter != null)
                                     {
-                                        pi.SetValue(element, converter.ConvertFromString(strFields[1]), null);
+                                        pi.SetValue(element, converter.ConvertFromInvariantString(strFields[1]), null);
                                     }
                                 }
                             }

@@ -29,7 +29,7 @@ namespace BaseData
         {
             PointId = (DratedexObjectId)pointId.Clone();
             PointId.PointType = pointType;
-            PointData = pointData;
+            PointData = (DratedexTypeData)pointData.Clone();
         }
 
         public DratedexPointData(DratedexObjectId pointId, PointType pointType, DnpRelayControl pointRelayControl) : this()
@@ -245,7 +245,7 @@ namespace BaseData
         {
             PointId = (DratedexObjectId)pointId.Clone();
             PointId.PointType = pointType;
-            PointAuthentication = authentication;
+            PointAuthentication = (DnpAuthentication)authentication.Clone();
         }
 
         public DratedexObjectId PointId

@@ -668,7 +668,7 @@ namespace BaseData
 						value1.DataSize);
 				else if (value2.Data.GetType()==typeof(UInt64))
 					return new DratedexTypeData(new McdData((uint)(((McdData)value1.Data).Status.Data.Data & (int)(uint)(UInt64)value2.Data),
-						(uint)((McdData)value1.Data).Change.Data.Data & (uint)(UInt64)value2.Data),
+						(uint)((McdData)value1.Data).Change.Data.Data & (uint)((UInt64)value2.Data >> 32)),
 						value1.DataSize);
 			}
 
@@ -764,7 +764,7 @@ namespace BaseData
 						value1.DataSize);
 				else if (value2.Data.GetType()==typeof(UInt64))
 					return new DratedexTypeData(new McdData((uint)(((McdData)value1.Data).Status.Data.Data ^ (int)(uint)(UInt64)value2.Data),
-						(uint)((McdData)value1.Data).Change.Data.Data ^ (uint)(UInt64)value2.Data),
+						(uint)((McdData)value1.Data).Change.Data.Data ^ (uint)((UInt64)value2.Data >> 32)),
 						value1.DataSize);
 			}
 
@@ -1073,7 +1073,7 @@ namespace BaseData
 				Data=new DigitalData((uint)value);
 
 			if	(t==typeof(McdData))
-				Data=new McdData((uint)value,(uint)value);
+				Data=new McdData((uint)value,(uint)(value>>32));
 		}
 
 		/// <summary>

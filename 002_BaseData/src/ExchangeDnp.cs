@@ -572,7 +572,7 @@ namespace BaseData
                 this.APObjects.Add((DnpAPObject)dnpObject.Clone());
             }
             this.APRelayControl = (DnpRelayControl)obj.APRelayControl.Clone();
-            this.APData = obj.APData;
+            this.APData = (LongCollection)obj.APData.Clone();
         }
 
         public override object Clone()

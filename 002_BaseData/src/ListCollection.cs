@@ -303,7 +303,7 @@ namespace BaseData
 			// and b, a are unequal even though they hold the same items.
 			for (int i = 0; i < this.Count; ++i)
 			{
-				if (!this[i].Equals(other[i]))
+				if (!object.Equals(this[i], other[i]))
 				{
 					return false;
 				}

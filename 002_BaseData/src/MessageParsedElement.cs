@@ -134,10 +134,10 @@ namespace BaseData
 				throw new ArgumentNullException("obj");
 
 			ParsedType = obj.ParsedType;
-			ParsedValue = (DratedexTypeData)obj.ParsedValue.Clone();
+			ParsedValue = (DratedexTypeData)obj.ParsedValue?.Clone();
             Display = obj.Display;
             Format = obj.Format;
-			ObjectId = (DratedexObjectId)obj.ObjectId.Clone();
+			ObjectId = (DratedexObjectId)obj.ObjectId?.Clone();
 			ReferenceIndex = obj.ReferenceIndex;
 			ReferenceCount = obj.ReferenceCount;
 		}

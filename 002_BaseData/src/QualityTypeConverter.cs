@@ -51,7 +51,7 @@ namespace BaseData
                                 {
                                     strVal.Append(",");
                                 }
-                                strVal.AppendFormat("{0}:{1}", value2, pi.GetValue(obj, null));
+                                strVal.AppendFormat(CultureInfo.InvariantCulture, "{0}:{1}", value2, pi.GetValue(obj, null));
                             }
                         }
                     }
@@ -88,7 +88,7 @@ namespace BaseData
                         string fieldName = Attributes.PropertyDescription(typeof(T), pi.Name);
                         if (!string.IsNullOrEmpty(fieldName))
                         {
-                            string field = strList.Find(t => t.StartsWith(fieldName));
+                            string field = strList.Find(t => t.StartsWith(fieldName + ":"));
                             if (!string.IsNullOrEmpty(field))
                             {
                                 List<string> strFields = new List<string>(field.Split(':'));
@@ -97,7 +97,7 @@ namespace BaseData
                                     TypeConverter converter = TypeDescriptor.GetConverter(pi.PropertyType);
                                     if (converter != null)
                                     {
-                                        pi.SetValue(element, converter.ConvertFromString(strFields[1]), null);
+                                        pi.SetValue(element, converter.ConvertFromInvariantString(strFields[1]), null);
                                     }
                                 }
                             }

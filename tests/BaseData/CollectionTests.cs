@@ -36,6 +36,7 @@ namespace Tests.BaseData
             Assert.Equal(new[] { "Added b", "Added a", "Added c for b", "Removed a", "Refresh ", "Refresh ", "Refresh ", "Refresh ", "Cleared " }, log);
             Assert.True(new ListCollection<string>(new[] { "a", "b" }).Equals(new ListCollection<string>(new[] { "a", "b" })));
             Assert.False(new ListCollection<string>(new[] { "a", "b" }).Equals(new ListCollection<string>(new[] { "b", "a" })));
+            Assert.True(new ListCollection<string>(new[] { null, "b" }).Equals(new ListCollection<string>(new[] { null, "b" })));
         }
 
         [Fact]

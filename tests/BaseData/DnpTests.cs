@@ -29,6 +29,7 @@ namespace Tests.BaseData
                 new AosQuality(0xff) { Quality = APObjAosQualities.Online }, new BCQuality(APObjPIQualities.ReferenceCheck) });
             Assert.Equal(new object[] { true, APObjPIQualities.ReferenceCheck | APObjPIQualities.Online, APObjAIQualities.ReferenceCheck, (APObjAosQualities)0x0f },
                 new object[] { new DosQuality(0x80).State, new BCQuality(0xC1).Quality, new AIQuality(0xC0).Quality, new AosQuality(0xff).Quality });
+            Assert.Equal(new byte[] { 0xC1, 0x81 }, new byte[] { new APControl(0xC0) { Sequence = 17 }, new TPControl(0x80) { Sequence = 65 } });
         }
 
         [Fact]

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing.Design;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
@@ -101,6 +102,27 @@ namespace Tests.BaseData
             Assert.Equal(writable, back.Writable);
         }
 
+        /// <summary>A grid item with a fractional field, shown through ClassTypeConverter.</summary>
+        [TypeConverter(typeof(ClassTypeConverter<Scale>))]
+        public class Scale
+        {
+            [DisplayName("Gain")]
+            public double Gain { get; set; }
+        }
+
+        [Fact]
+        public void ClassConverterReadsBackAFractionUnderACommaCulture()
+        {
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                TypeConverter converter = TypeDescriptor.GetConverter(typeof(Scale));
+                Assert.Equal(1.5, ((Scale)converter.ConvertFromString(converter.ConvertToString(new Scale { Gain = 1.5 }))).Gain);
+            }
+            finally { CultureInfo.CurrentCulture = culture; }
+        }
+
         [Theory]
         [InlineData(0xA5, "Seq:5,Invalid,Carry")]
         [InlineData(0x45, "Seq:5,Valid,Counter Adjusted")]
@@ -165,12 +187,12 @@ namespace Tests.BaseData
         [Fact]
         public void FileNameEditorPicksAFileInTheDialog()
         {
-            string picked = Path.GetTempFileName(), preset = null;
+            string picked = Path.GetTempFileName(), preset = null, shown = "EventLog.txt";
             Timer timer = new Timer { Interval = 200 };
             timer.Tick += (sender, e) =>
             {
                 Form dialog = Application.OpenForms.Count == 0 ? null : Application.OpenForms[Application.OpenForms.Count - 1];
-                Control name = dialog == null ? null : Find(dialog, c => c is ComboBox && c.Text == "EventLog.txt");
+                Control name = dialog == null ? null : Find(dialog, c => c is ComboBox && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown && c.Text == shown);
                 if (name == null) return;
                 timer.Stop();
                 preset = dialog.Text;
@@ -181,6 +203,9 @@ namespace Tests.BaseData
             Grid grid = new Grid();
             Assert.Equal(picked, grid.Edit(new TSEntry(), "LogFileName", "EventLog.txt"));
             Assert.Equal("Browse or enter log file name.", preset);
+            shown = "";
+            timer.Start();
+            Assert.Equal(picked, grid.Edit(new TSEntry(), "LogFileName", null));
             Assert.Equal(UITypeEditorEditStyle.Modal, ((UITypeEditor)grid.PropertyDescriptor.GetEditor(typeof(UITypeEditor))).GetEditStyle(grid));
             File.Delete(picked);
         }

@@ -119,6 +119,7 @@ namespace Tests.BaseData
                 new object[] { copy.MessageType, copy.Name, copy.CauseEvent, copy.ValueVector[0], copy.ParsedElements.Count, copy.RawElements.Count });
             Assert.NotSame(message.ValueVector, copy.ValueVector);
             Assert.NotSame(message.RawElements[0], copy.RawElements[0]);
+            Assert.Null(((MessageParsedElement)new MessageParsedElement().Clone()).ObjectId);
         }
 
         [Fact]

@@ -19,7 +19,8 @@ namespace Tests.BaseData
                 { seven + five, 12L }, { five - new DratedexTypeData(2L), 3UL }, { seven * half, 3.5 }, { half * seven, 3.5 },
                 { seven / new DratedexTypeData(2L), 3L }, { new DratedexTypeData(7.5) % five, 2.5 }, { five % new DratedexTypeData(3UL), 2UL },
                 { new DratedexTypeData(0x0FL, 8) & new DratedexTypeData(0x3CUL), 0x0CL }, { Digital(1) | Digital(4), new DigitalData(5) },
-                { Mcd(1, 2) ^ Mcd(3, 2), new McdData(2, 0) }, { new DratedexTypeData(1L, 8) << 7, -128L }, { new DratedexTypeData(0x80UL, 8) >> 4, 8UL },
+                { Mcd(1, 2) ^ Mcd(3, 2), new McdData(2, 0) }, { Mcd(3, 3) & new DratedexTypeData(0x200000001UL), new McdData(1, 2) },
+                { Mcd(1, 2) ^ new DratedexTypeData(0x300000001UL), new McdData(0, 1) }, { new DratedexTypeData(1L, 8) << 7, -128L }, { new DratedexTypeData(0x80UL, 8) >> 4, 8UL },
                 { new DratedexTypeData(8.0) >> 2, 2.0 }, { Digital(1) << 4, new DigitalData(16) }, { ~new DratedexTypeData(0L, 8), -1L }, { ~five, ~5UL },
             };
             for (int i = 0; i < cases.GetLength(0); i++)
@@ -63,7 +64,7 @@ namespace Tests.BaseData
         public void AssignConvertsToTheHeldKind()
         {
             DratedexTypeData signed = new DratedexTypeData(0L, 8), unsigned = new DratedexTypeData(0UL), real = new DratedexTypeData(0.0);
-            DratedexTypeData text = new DratedexTypeData("x"), digital = Digital(0), mcd = Mcd(0, 0);
+            DratedexTypeData text = new DratedexTypeData("x"), digital = Digital(0), mcd = Mcd(0, 0), signedMcd = Mcd(0, 0);
             DratedexTypeData vector = new DratedexTypeData(new ByteVector());
             signed.Assign(0xFFUL);
             unsigned.Assign(-1L);
@@ -71,9 +72,10 @@ namespace Tests.BaseData
             text.Assign(12L);
             digital.Assign(5UL);
             mcd.Assign(0x200000001UL);
+            signedMcd.Assign(0x200000001L);
             vector.Assign(new ByteVector(new byte[] { 1, 2, 3 }));
-            Assert.Equal(new object[] { -1L, ulong.MaxValue, 2.5, "12", new DigitalData(5), new McdData(1, 2), 24 },
-                new object[] { signed.Data, unsigned.Data, real.Data, text.Data, digital.Data, mcd.Data, vector.DataSize });
+            Assert.Equal(new object[] { -1L, ulong.MaxValue, 2.5, "12", new DigitalData(5), new McdData(1, 2), new McdData(1, 2), 24 },
+                new object[] { signed.Data, unsigned.Data, real.Data, text.Data, digital.Data, mcd.Data, signedMcd.Data, vector.DataSize });
             Assert.Throws<ArgumentException>(() => digital.Data = 5L);
         }
 

@@ -81,7 +81,7 @@ namespace BaseData.Dnp
 			set 
 			{
 				aPControl &= 0xf0;
-				aPControl |= value; 
+				aPControl |= (byte)(value & 0x0f);
 			}
 		}
 		

@@ -51,7 +51,7 @@ namespace BaseData.Dnp
 			set 
 			{
 				tPControl &= 0xc0;
-				tPControl |= value; 
+				tPControl |= (byte)(value & 0x3f);
 			}
 		}
 

@@ -67,10 +67,6 @@ namespace BaseData.UITypeEditors
       {
         throw new ArgumentNullException("context");
       }
-      if (value == null)
-      {
-        throw new ArgumentNullException("value");
-      }
 
       if (context == null || provider == null || context.Instance == null)
       {
@@ -100,7 +96,7 @@ namespace BaseData.UITypeEditors
         fileDialog.Title = context.PropertyDescriptor.DisplayName;
       }
 
-      fileDialog.FileName = value.ToString();
+      fileDialog.FileName = Convert.ToString(value);
 
       FileDialogFilterAttribute filterAttr = (FileDialogFilterAttribute)context.PropertyDescriptor.Attributes[typeof(FileDialogFilterAttribute)];
       if (filterAttr != null)
