@@ -1171,7 +1171,7 @@ namespace BaseData
 
 		public override int GetHashCode() 
 		{
-			return base.GetHashCode();
+			return Data == null ? 0 : Data.GetHashCode();
 		}
 
 		private void ExtendSign()

@@ -118,7 +118,7 @@ namespace BaseData
 
             criticalSection.LeaveCS();
 
-            if (queryCollectionChanged != null)
+            if (removed && queryCollectionChanged != null)
             {
                 queryCollectionChanged(this, new QueryCollectionChangedEventArgs(QueryListAction.Remove, query));
             }

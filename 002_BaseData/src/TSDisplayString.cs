@@ -303,7 +303,7 @@ namespace BaseData
 
         private static string ConvertHex(DratedexTypeData value, int digits)
         {
-            if ((Int32)(Int64)value == Int32.MinValue)
+            if ((Int64)value == Int32.MinValue)
             {
                 return "*";
             }
@@ -317,7 +317,7 @@ namespace BaseData
 
         private static string ConvertOctal(DratedexTypeData value)
         {
-            if ((Int32)(Int64)value == Int32.MinValue)
+            if ((Int64)value == Int32.MinValue)
             {
                 return "*";
             }
@@ -337,7 +337,7 @@ namespace BaseData
 
         private static string ConvertPositive(DratedexTypeData value)
         {
-            if ((Int32)(Int64)value == Int32.MinValue)
+            if ((Int64)value == Int32.MinValue)
             {
                 return "*";
             }
@@ -381,7 +381,7 @@ namespace BaseData
             }
             else if (value.Data is ulong)
             {
-                if ((Int32)(Int64)value == Int32.MinValue)
+                if ((Int64)value == Int32.MinValue)
                 {
                     return "*";
                 }
@@ -392,7 +392,7 @@ namespace BaseData
             }
             else
             {
-                if ((Int32)(Int64)value == Int32.MinValue)
+                if ((Int64)value == Int32.MinValue)
                 {
                     return "*";
                 }

@@ -113,9 +113,11 @@ namespace BaseData.WinApi
 			//unmanaged interop call
 			//address of BROWSEINFO structure is pushed into SHBROWSEFORFOLDER
 			pidlPtr = NativeMethods.SHBrowseForFolder( objBrowseInfo );
+			Marshal.FreeCoTaskMem( ptrRootFolder );
 			if (pidlPtr == IntPtr.Zero)
 			{
 				//no folder is selected when user clicks cancel button
+				Marshal.FreeHGlobal( objBrowseInfo.PszDisplayName );
 				return	System.Windows.Forms.DialogResult.Cancel;
 			}
 			
@@ -123,13 +125,13 @@ namespace BaseData.WinApi
 			pszPath = Marshal.AllocHGlobal( 260 * Marshal.SystemDefaultCharSize );
 			//unmanaged call using pointer to IDL root folder and pointer to allocated buffer
 
-			NativeMethods.SHGetPathFromIDList(
+			bool	pathFound = NativeMethods.SHGetPathFromIDList(
 				pidlPtr,
 				pszPath
 				);
 
-			//marshal from unmanaged pointers to .NET string
-			m_strDirectoryPath = Marshal.PtrToStringAuto( pszPath );
+			//marshal from unmanaged pointers to .NET string; a computer or virtual folder has no path
+			m_strDirectoryPath = pathFound ? Marshal.PtrToStringAuto( pszPath ) : "";
 
 			//marshal from unmanaged pointer to .NET string
 			m_strDisplayName = Marshal.PtrToStringAuto( objBrowseInfo.PszDisplayName );
