@@ -1,7 +1,7 @@
 /*
  * Windows Forms window that finds a license device, decodes its license block and fills the form's
  * text boxes. There are two kinds of device: a serial-port device located through MelviFen,
- * and a key opened through LanvaRel. On Shown, LookForAnyDevice runs UpdateUSBPort first
+ * and a key opened through Sentinel. On Shown, LookForAnyDevice runs UpdateUSBPort first
  * (FindUsb, license read, USBInfo, firmware version, offer of the newest hex file) and calls
  * FindSentinel only when no serial device is found; a DeviceChanged event reruns UpdateUSBPort.
  * The license button dispatches on the static connection flags, and the firmware button streams an
@@ -84,7 +84,7 @@ namespace ObraVel
         /// </summary>
         static private byte[] EncryptedLicenseData;
         /// <summary>
-        /// Serial number of the LanvaRel key, assembled in FindSentinel and put in front of
+        /// Serial number of the Sentinel key, assembled in FindSentinel and put in front of
         /// license files in NewSentinelLicense.
         /// </summary>
         static int SentinelSerialNumber;
@@ -1128,7 +1128,7 @@ namespace ObraVel
         }
 
         /// <summary>
-        /// Tries the serial-port device first and falls back to the LanvaRel key only when that
+        /// Tries the serial-port device first and falls back to the Sentinel key only when that
         /// scan succeeded without finding a device. With Verbose ticked, each stage asks for OK or
         /// Cancel, and Cancel returns false at once. On the key path, the validity date comes back
         /// through a local copy, while FindSentinel fills the other fields itself.
@@ -1512,7 +1512,7 @@ namespace ObraVel
         }
 
         /// <summary>
-        /// Installs a license file on the LanvaRel key. The file is prefixed with
+        /// Installs a license file on the Sentinel key. The file is prefixed with
         /// SentinelSerialNumber, least significant byte first, and is checked by running USBInfo in
         /// the 2-byte-group format, where that serial keys the decryption. If the check passes, the
         /// block is written with second argument 0, then four zero bytes with argument 4. Any text
@@ -1523,7 +1523,7 @@ namespace ObraVel
         {
             bool status;
             int i, j;
-            LanvaRel Sent = new LanvaRel(Verbose.Checked);
+            Sentinel Sent = new Sentinel(Verbose.Checked);
             byte[] data1;
             byte[] data2;
             byte[] data3;
@@ -1646,7 +1646,7 @@ namespace ObraVel
         }
 
         /// <summary>
-        /// Opens the LanvaRel key and reads its license into a 2048-byte buffer. When the serial
+        /// Opens the Sentinel key and reads its license into a 2048-byte buffer. When the serial
         /// number in the first four bytes is nonzero, the form is filled from both license
         /// sections: the main one through the ref outputs and the 61850 one through local copies.
         /// Only in that case is Sentinel_Connected set. With Verbose ticked, cancelling the first
@@ -1672,7 +1672,7 @@ namespace ObraVel
             }
 
             cancel = false;
-            LanvaRel sen = new LanvaRel(Verbose.Checked);
+            Sentinel sen = new Sentinel(Verbose.Checked);
             if (sen == null)
             {
                 MessageBox.Show("Sentinel Driver Not Installed - Cannot Locate Sentinel");

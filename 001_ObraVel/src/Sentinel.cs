@@ -3,7 +3,7 @@ using System.Security.Cryptography;
 
 namespace ObraVel
 {
-	class LanvaRel
+	class Sentinel
 	{
 		public bool Opened;
 		public const int MAX_STRING_LENGTH = 256;
@@ -13,14 +13,14 @@ namespace ObraVel
 
 		private uint[]	keys = new uint[6]{0x2a, 0x2b, 0x2c, 0x2d, 0x2e, 0x2f};
 		private uint		writepassword_String = 0;
-		private int[]		keyLen = new int[]{MAX_STRING_LENGTH, MAX_STRING_LENGTH, MAX_STRING_LENGTH, MAX_STRING_LENGTH, MAX_STRING_LENGTH, LanvaRelKeysLicense.SP_SOFTWARE_KEY_LEN};
-		private const int		MAX_DATA_LEN  = MAX_STRING_LENGTH * 5 + LanvaRelKeysLicense.SP_SOFTWARE_KEY_LEN;
+		private int[]		keyLen = new int[]{MAX_STRING_LENGTH, MAX_STRING_LENGTH, MAX_STRING_LENGTH, MAX_STRING_LENGTH, MAX_STRING_LENGTH, SentinelKeysLicense.SP_SOFTWARE_KEY_LEN};
+		private const int		MAX_DATA_LEN  = MAX_STRING_LENGTH * 5 + SentinelKeysLicense.SP_SOFTWARE_KEY_LEN;
 		private const uint		DEVELOPER_ID = 0U;	/* placeholder: developer id */
 		private const uint		LICENSE_ID = 35654U;
 		public static SentinelKey oSentinelKey = new SentinelKey();
-		public static LanvaRelKeysLicense	oSentinelKeysLicense = new LanvaRelKeysLicense();
+		public static SentinelKeysLicense	oSentinelKeysLicense = new SentinelKeysLicense();
 
-		public LanvaRel(bool Verbose)
+		public Sentinel(bool Verbose)
 		{
 			uint	status = 0;
 			uint	Params = 32;

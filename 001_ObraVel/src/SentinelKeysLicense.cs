@@ -1,6 +1,6 @@
 namespace ObraVel
 {
-	class LanvaRelKeysLicense
+	class SentinelKeysLicense
 	{
 		public const uint LICENSEID	= 31325U;
 		public const ulong DEVELOPERID = 0UL;/* placeholder: developer id */
