@@ -116,7 +116,7 @@ namespace ObraVel
         bool CompileString(FileStream f, ref byte[] HexLine,ref int HexLineSize)
         {
             int i;
-            const byte CR = 0x0a;
+            const byte LF = 0x0a;
 
             for (HexLineSize = i = 0; ; )
             {
@@ -128,7 +128,7 @@ namespace ObraVel
                     case -1:
                         f.Close();
                         return (HexLineSize > 0);
-                    case CR:
+                    case LF:
                         // Empty line: keep reading instead of returning a zero-length line.
                         if (HexLineSize > 0)
                         {
@@ -192,18 +192,18 @@ namespace ObraVel
         enum DownloadType { First, Middle, Last };
         
         /// <summary>
-        /// Writes SeqNo as four bytes, least significant first, at Record[offset] onward, so
+        /// Writes Value as four bytes, least significant first, at Record[offset] onward, so
         /// 0x00001234 becomes 34 12 00 00. installNewFirmware uses it for both the sequence number
         /// and the start address in each chunk header.
         /// </summary>
-        private void EncodeDword(byte[] Record,uint SeqNo,int offset)
+        private void EncodeDword(byte[] Record,uint Value,int offset)
         {
             int i;
 
             for (i = 0; i < 4; i++)
             {
-                Record[offset++] = (byte)(SeqNo & 0xFF);
-                SeqNo >>= 8;
+                Record[offset++] = (byte)(Value & 0xFF);
+                Value >>= 8;
             }
         }
 
@@ -828,7 +828,7 @@ namespace ObraVel
         /// device still returns true after hiding the detail fields, which lets LookForAnyDevice go
         /// on to FindSentinel.
         /// </summary>
-        private bool UpdateUSBPort(bool considerFirware)
+        private bool UpdateUSBPort(bool considerFirmware)
         {
             bool status;
             int p, q, q2, val, val2, Octet;
@@ -1028,7 +1028,7 @@ namespace ObraVel
             // The offer is made at most once per run and only when the caller asks for it. No
             // offer is made when the device's top version byte is 38, which agrees with the
             // refusal in newFirmware_Click for version 1.10.0.38.
-            if (!AskedForUpdateOnce && considerFirware)
+            if (!AskedForUpdateOnce && considerFirmware)
             {
                 AskedForUpdateOnce = true;
                 if (Octet != 38)
@@ -1133,7 +1133,7 @@ namespace ObraVel
         /// Cancel, and Cancel returns false at once. On the key path, the validity date comes back
         /// through a local copy, while FindSentinel fills the other fields itself.
         /// </summary>
-        private bool LookForAnyDevice(bool ConsiderFirware)
+        private bool LookForAnyDevice(bool ConsiderFirmware)
         {
             bool status;
             DateTime xVDate;
@@ -1147,7 +1147,7 @@ namespace ObraVel
                 return (false);
             }
 
-            status = UpdateUSBPort(ConsiderFirware);
+            status = UpdateUSBPort(ConsiderFirmware);
 
             if (Verbose.Checked && (MessageBox.Show("BCOM-USB Status is " + BCOMUSB_Connected, "Cancel to Exit", MessageBoxButtons.OKCancel) != DialogResult.OK))
             {
