@@ -715,7 +715,6 @@ namespace ObraVel
         {
             SerialPort sp = null;
             SerialPort sp2;
-            int i;
 
             try
             {
@@ -831,7 +830,7 @@ namespace ObraVel
         private bool UpdateUSBPort(bool considerFirmware)
         {
             bool status;
-            int p, q, q2, val, val2, Octet;
+            int p, q, q2, val, Octet;
             string FName;
             string[] files;
 
@@ -932,8 +931,7 @@ namespace ObraVel
 
             // Bits 1 and 2 of Flags (mask 6) choose the capability caption; FindSentinel uses the
             // same mapping.
-            val2 = Flags & 6;
-            switch (val2)
+            switch (Flags & 6)
             {
                 default:
                     DNP3Cert.Text = "Disabled";
@@ -946,7 +944,7 @@ namespace ObraVel
                     break;
                 case 6:
                     DNP3Cert.Text = "DNP3 Certification and User Scripts";
-                    break; ;
+                    break;
             }
 
             USBProducts.Text = ProductName(PCode);
@@ -1341,7 +1339,6 @@ namespace ObraVel
                             // Segment value times 16: 0x1000 gives 0x10000. Both bases are added
                             // to every data address.
                             ExtSegmentAddr = (uint)HexFileValue(HexLine, 9, 4) << 4;
-                            HexFileValue(HexLine, 9, 4);
                             break;
 
                         case 1:         // end of file/last record
@@ -1472,7 +1469,6 @@ namespace ObraVel
                     data[len] = EncryptedLicenseData[len];
                 }
 
-                EncryptedLicenseData = new byte[data.Length];
                 EncryptedLicenseData = data;
                 Port.UsbWriteLicenseData(EncryptedLicenseData);
                 uint status;
@@ -1497,7 +1493,7 @@ namespace ObraVel
 
                     case IO_STS_SECURITY_VIOLATION:
                         MessageBox.Show("Attempt to reset execution counters", "Cannot Update USB Device License Information");
-                        break; ;
+                        break;
 
                     case IO_STS_NO_CHANGE:
                         MessageBox.Show("License file downloaded was the same as the one already installed on the BCOM-USB device", "USB Device OK");
@@ -1892,7 +1888,7 @@ namespace ObraVel
             Msec3.Enabled = false;
             MaxRecSize.Hide();
             MaxRecSize.Enabled = false;
-            this.Text = "Kelvar License Management Update Tool, Build " + Convert.ToString(Application.ProductVersion);
+            this.Text = "Kelvar License Management Update Tool, Build " + Application.ProductVersion;
             deviceChange = new DeviceChange();
             deviceChange.DeviceChanged += new EventHandler<DeviceChangeEventArgs>(deviceChange_DeviceChanged);
             PBar.Visible = false;
