@@ -257,12 +257,12 @@ namespace BaseData
 					DratedexObjectId objId = new DratedexObjectId();
 					if (PointDataVector.Count > 0)
 					{
-						objId = ((DratedexPointData)PointDataVector[PointDataVector.Count-1]).PointId;
+						objId = PointDataVector[PointDataVector.Count-1].PointId;
 					}
 
 					for (int i = PointDataVector.Count; i < Range1; i++)
 					{
-						if (objId.PointId != 0x80000000) // if the point id is a valid value 
+						if (objId.PointId != DratedexObjectId.Any) // if the point id is a valid value 
 						{
 							objId = (DratedexObjectId)objId.Clone();
 							PointDataVector.Add(new DratedexPointData(objId, objId.PointType, ++objId.PointId));
@@ -271,7 +271,7 @@ namespace BaseData
 						{
 							PointDataVector.Add(new DratedexPointData((DratedexObjectId)objId.Clone(), objId.PointType, objId.PointId));
 						}
-						objId = ((DratedexPointData)PointDataVector[PointDataVector.Count-1]).PointId;
+						objId = PointDataVector[PointDataVector.Count-1].PointId;
 					}
 					break;
 			}

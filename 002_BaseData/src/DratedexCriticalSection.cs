@@ -6,11 +6,6 @@ namespace BaseData
     {
         private object objLock = new object();
 
-        public DratedexCriticalSection()
-        {
-            objLock = new object();
-        }
-
         public void EnterCS()
         {
             Monitor.Enter(objLock);

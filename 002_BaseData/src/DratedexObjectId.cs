@@ -340,8 +340,7 @@ namespace BaseData
       int result = 0;
       foreach(uint x in list)
       {
-        int i = (int)x;
-        result ^= i;
+        result ^= (int)x;
       }
 
       return result;

@@ -906,7 +906,7 @@ namespace BaseData
 				else if(value.Data.GetType()==typeof(McdData))
 				{
 					McdData data=(McdData)value.Data;
-					return (UInt64)((UInt64)(uint)data.Status.Data.Data | ((UInt64)(uint)data.Change.Data.Data)<<32);
+					return (UInt64)(uint)data.Status.Data.Data | ((UInt64)(uint)data.Change.Data.Data)<<32;
 				}
 			}
 			
@@ -1091,7 +1091,7 @@ namespace BaseData
 				this.Data=(UInt64)value;
 
 			if (Data is System.Double)
-				this.Data=(Double)value;
+				this.Data=value;
 
 			if (Data is System.String)
 				this.Data=value.ToString();
@@ -1118,7 +1118,7 @@ namespace BaseData
 				this.Data=Double.Parse(value);
 
 			if(Data is System.String)
-				this.Data=value.ToString();
+				this.Data=value;
 				
 		}
     
@@ -1311,7 +1311,7 @@ namespace BaseData
 		/// </summary>
 		public static double ToDouble(DratedexTypeData value) 
 		{
-			return (double)((double)value);
+			return (double)value;
 		}
 
 		/// <summary>

@@ -128,7 +128,7 @@ namespace BaseData
 				}
 			}
 
-			return String.Format( "{0}", (long)value );
+			return String.Format( "{0}", value );
 		}
 
 		public static string EnumDescription <T>(T value)
@@ -224,8 +224,7 @@ namespace BaseData
                     if (ValueAs != null)
                     {
                         int moof = ((val & value) != 0) ? 0 : 1;
-                        int num = moof;
-                        list.Add(ValueAs[num]);
+                        list.Add(ValueAs[moof]);
 
                     }else if ((val & value) != 0)
                     {

@@ -304,7 +304,7 @@ namespace BaseData
                 {
                     if (i < APObjects.Count)
                     {
-                        APObjects[i++].Address = (int)apObjectAddress;
+                        APObjects[i++].Address = apObjectAddress;
                     }
                 }
             }

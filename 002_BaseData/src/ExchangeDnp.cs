@@ -246,7 +246,7 @@ namespace BaseData
             set
             {
                 int index = 0;
-                foreach (int data in (LongCollection)value)
+                foreach (int data in value)
                 {
                     Dnp.APObjectType groupType = (Dnp.APObjectType)data;
                     while (index >= this.APObjects.Count)
@@ -282,14 +282,13 @@ namespace BaseData
             set
             {
                 int index = 0;
-                foreach (int intData in (LongCollection)value)
+                foreach (int data in value)
                 {
-                    long data = intData;
                     while (index >= this.APObjects.Count)
                     {
                         this.APObjects.Add(new DnpAPObject());
                     }
-                    this.APObjects[index++].Variation = (int)data;
+                    this.APObjects[index++].Variation = data;
                 }
             }
         }
@@ -318,9 +317,8 @@ namespace BaseData
             set
             {
                 int index = 0;
-                foreach (int intData in (LongCollection)value)
+                foreach (int data in value)
                 {
-                    long data = intData;
                     while (index >= this.APObjects.Count)
                     {
                         this.APObjects.Add(new DnpAPObject());
@@ -354,9 +352,8 @@ namespace BaseData
             set
             {
                 int index = 0;
-                foreach (int intData in (LongCollection)value)
+                foreach (int data in value)
                 {
-                    long data = intData;
                     while (index >= this.APObjects.Count)
                     {
                         this.APObjects.Add(new DnpAPObject());
@@ -390,9 +387,8 @@ namespace BaseData
             set
             {
                 int index = 0;
-                foreach (int intData in (LongCollection)value)
+                foreach (int data in value)
                 {
-                    long data = intData;
                     while (index >= this.APObjects.Count)
                     {
                         this.APObjects.Add(new DnpAPObject());
@@ -426,7 +422,7 @@ namespace BaseData
             set
             {
                 int index = 0;
-                foreach (DratedexTypeDataCollection col in (DratedexTypeDataVectorCollection)value)
+                foreach (DratedexTypeDataCollection col in value)
                 {
                     while (index >= this.APObjects.Count)
                     {
@@ -462,7 +458,7 @@ namespace BaseData
             set
             {
                 int index = 0;
-                foreach (DratedexTypeDataCollection col in (DratedexTypeDataVectorCollection)value)
+                foreach (DratedexTypeDataCollection col in value)
                 {
                     while (index >= this.APObjects.Count)
                     {
@@ -497,7 +493,7 @@ namespace BaseData
             set
             {
                 int index = 0;
-                foreach (LongCollection data in (LongVectorCollection)value)
+                foreach (LongCollection data in value)
                 {
                     while (index >= this.APObjects.Count)
                     {

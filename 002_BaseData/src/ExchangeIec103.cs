@@ -552,7 +552,7 @@ namespace BaseData
         /// </summary>
         /// <param name="obj">The obj.</param>
         protected ExchangeIec103(ExchangeIec103 obj)
-            : base((ExchangeIec)obj)
+            : base(obj)
         {
             if (obj == null)
             {

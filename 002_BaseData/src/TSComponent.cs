@@ -236,9 +236,7 @@ namespace BaseData
 
 		public string[] GetNames()
 		{
-			string	[]seperator = {"/"};
-
-			return Name.Split( seperator[0].ToCharArray() );
+			return Name.Split( '/' );
 		}
 
 		public string GetDualName( int index )

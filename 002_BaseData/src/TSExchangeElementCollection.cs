@@ -24,7 +24,7 @@ namespace BaseData
 
                 for (int i = 0; i < this.Count; i++)
                 {
-                    TSExchangeElement exchItem = (TSExchangeElement)this[i];
+                    TSExchangeElement exchItem = this[i];
 
                     if (seq == null || exchItem.Direction != lastDirection)
                     {

@@ -101,7 +101,7 @@ namespace BaseData
         }
         [
         XmlAttribute(),
-        DefaultValue((int)0),
+        DefaultValue(0),
         Category("Message Properties"),
         Description("Message function")
         ]
@@ -123,7 +123,7 @@ namespace BaseData
         XmlAttribute(),
         Category("Message Properties"),
         Description("Message error code"),
-        DefaultValue((int)0)
+        DefaultValue(0)
         ]
         public int ErrorCode
         {

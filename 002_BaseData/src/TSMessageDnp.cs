@@ -42,7 +42,7 @@ namespace BaseData
             if (msg.ParsedElements.Count >= 6)
                 Application         = new ApplicationLayer(msg);
         }
-        protected TSMessageDnp(TSMessageDnp obj) : base((TSMessage)obj)
+        protected TSMessageDnp(TSMessageDnp obj) : base(obj)
         {
             if (obj == null)
                 throw new System.ArgumentNullException("obj");

@@ -34,7 +34,7 @@ namespace BaseData
 		/// Initializes a new instance of the <see cref="TSStatisticCollection"/> class.
 		/// </summary>
 		public TSStatisticCollection()
-			: base(new System.Collections.Generic.List<UInt32>(new uint[9]))
+			: base(new uint[9])
 		{
 		}
 
@@ -43,7 +43,7 @@ namespace BaseData
 		/// </summary>
 		/// <param name="obj"><see cref="TSStatisticCollection"/> object to be copied.</param>
 		protected TSStatisticCollection(TSStatisticCollection obj)
-			: base(new System.Collections.Generic.List<UInt32>(obj))
+			: base(obj)
 		{
 		}
 		#endregion

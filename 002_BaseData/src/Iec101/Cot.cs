@@ -52,7 +52,7 @@ namespace BaseData.Iec101
         public byte APCause
         {
             get { return (byte)(cot & 0x3F); }
-            set { cot &= 0xC0; cot |= (byte)((byte)value & 0x3F); }
+            set { cot &= 0xC0; cot |= (byte)(value & 0x3F); }
         }
         #endregion
 

@@ -247,7 +247,7 @@ namespace BaseData.Iec101
 			set
 			{
 				bcr &= 0xe0;
-				bcr |= Convert.ToByte((uint)value & 0x1f);
+				bcr |= Convert.ToByte(value & 0x1f);
 			}
 		}
 
