@@ -31,28 +31,28 @@ namespace BaseData
                     {
                         if (pi.PropertyType.IsEnum)
                         {
-                            int value1 = (int)pi.GetValue(obj, null);
-                            string s1 = Enums.EnumDescription(pi.PropertyType, value1);
-                            string s2 = Attributes.PropertyDisplayName(typeof(T), pi.Name);
-                            if (!string.IsNullOrEmpty(s2))
+                            int enumValue = (int)pi.GetValue(obj, null);
+                            string description = Enums.EnumDescription(pi.PropertyType, enumValue);
+                            string displayName = Attributes.PropertyDisplayName(typeof(T), pi.Name);
+                            if (!string.IsNullOrEmpty(displayName))
                             {
                                 if (strVal.Length != 0)
                                 {
                                     strVal.Append(", ");
                                 }
-                                strVal.AppendFormat("{0}:{1}", s2, s1);
+                                strVal.AppendFormat("{0}:{1}", displayName, description);
                             }
                         }
                         else if (pi.PropertyType.IsValueType)
                         {
-                            string value1 = Attributes.PropertyDisplayName(typeof(T), pi.Name);
-                            if (!string.IsNullOrEmpty(value1))
+                            string displayName = Attributes.PropertyDisplayName(typeof(T), pi.Name);
+                            if (!string.IsNullOrEmpty(displayName))
                             {
                                 if (strVal.Length != 0)
                                 {
                                     strVal.Append(",");
                                 }
-                                strVal.AppendFormat(CultureInfo.InvariantCulture, "{0}:{1}", value1, pi.GetValue(obj, null));
+                                strVal.AppendFormat(CultureInfo.InvariantCulture, "{0}:{1}", displayName, pi.GetValue(obj, null));
                             }
                         }
                     }

@@ -164,14 +164,14 @@ namespace BaseData
             return (8u + 16u) * (bit / 8u) + (bit % 8u);
         }
 
-        private static uint Off2Bit(uint bit)
+        private static uint Off2Bit(uint offset)
         {
-            return ((bit / (8u + 16u)) * 8u) + (bit % 8u);
+            return ((offset / (8u + 16u)) * 8u) + (offset % 8u);
         }
 
-        private static uint Off2TS(uint bit)
+        private static uint Off2TS(uint offset)
         {
-            return 8u + ((bit / 8u) * 8u);
+            return 8u + ((offset / 8u) * 8u);
         }
 
         #region ICloneable Members

@@ -223,8 +223,8 @@ namespace BaseData
 
                     if (ValueAs != null)
                     {
-                        int moof = ((val & value) != 0) ? 0 : 1;
-                        list.Add(ValueAs[moof]);
+                        int index = ((val & value) != 0) ? 0 : 1;
+                        list.Add(ValueAs[index]);
 
                     }else if ((val & value) != 0)
                     {
@@ -326,9 +326,9 @@ namespace BaseData
                         // ValueAs contains the displayed texts (first one for a set flag);
                         // names are the texts we are looking for.
                         // If one of them matches the first text, the flag is set.
-                        foreach (string SValues in names)
+                        foreach (string name in names)
                         {
-                            if (ValueAs.IndexOf(SValues) == 0)
+                            if (ValueAs.IndexOf(name) == 0)
                             {
                                 value |= (int)field.GetValue(null);
                                 break;

@@ -31,27 +31,27 @@ namespace BaseData
                     {
                         if (pi.PropertyType.IsEnum)
                         {
-                            int value1 = (int)pi.GetValue(obj, null);
-                            ListCollection<string> list = Enums.EnumValueList(pi.PropertyType, value1);
-                            foreach (string s1 in list)
+                            int enumValue = (int)pi.GetValue(obj, null);
+                            ListCollection<string> list = Enums.EnumValueList(pi.PropertyType, enumValue);
+                            foreach (string text in list)
                             {
                                 if (strVal.Length != 0)
                                 {
                                     strVal.Append(",");
                                 }
-                                strVal.Append(s1);
+                                strVal.Append(text);
                             }
                         }
                         else if (pi.PropertyType.IsValueType)
                         {
-                            string value2 = Attributes.PropertyDescription(typeof(T), pi.Name);
-                            if (!string.IsNullOrEmpty(value2))
+                            string fieldName = Attributes.PropertyDescription(typeof(T), pi.Name);
+                            if (!string.IsNullOrEmpty(fieldName))
                             {
                                 if (strVal.Length != 0)
                                 {
                                     strVal.Append(",");
                                 }
-                                strVal.AppendFormat(CultureInfo.InvariantCulture, "{0}:{1}", value2, pi.GetValue(obj, null));
+                                strVal.AppendFormat(CultureInfo.InvariantCulture, "{0}:{1}", fieldName, pi.GetValue(obj, null));
                             }
                         }
                     }
@@ -80,8 +80,8 @@ namespace BaseData
                 {
                     if (pi.PropertyType.IsEnum)
                     {
-                        int value1 = Enums.EnumValueValue(pi.PropertyType, strList);
-                        pi.SetValue(element, value1, null);
+                        int enumValue = Enums.EnumValueValue(pi.PropertyType, strList);
+                        pi.SetValue(element, enumValue, null);
                     }
                     else if (pi.PropertyType.IsValueType)
                     {

@@ -241,13 +241,13 @@ namespace BaseData
 
 		public string GetDualName( int index )
 		{
-			string[]	name;
+			string[]	names;
 
-			name = GetNames();
+			names = GetNames();
 
-			if (index < name.Length)
+			if (index < names.Length)
 			{
-				return name[index];
+				return names[index];
 			}
 			else
 			{

@@ -16,9 +16,9 @@ namespace BaseData
 		
         protected TSComponentCollection(TSComponentCollection obj) : base(new List<TSComponent>())
         {
-            foreach (TSComponent obj2 in obj)
+            foreach (TSComponent component in obj)
             {
-                this.Add((TSComponent)obj2.Clone());
+                this.Add((TSComponent)component.Clone());
             }
         }
 

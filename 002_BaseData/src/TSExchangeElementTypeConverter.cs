@@ -23,14 +23,14 @@ namespace BaseData
             if ((destinationType == typeof(string)) && ((element = value as TSExchangeElement) != null)) {
                 string              stringValue;
                 StringBuilder       serializedValue = new StringBuilder();
-                TSDisplayString     exchangeCount;
+                TSDisplayString     repeatCount;
                 TSDisplayString     typeValue;
 
                 typeValue = new TSDisplayString();
-                exchangeCount = new TSDisplayString();
+                repeatCount = new TSDisplayString();
 
                 typeValue.ConvertValue(element.ValueTypeData, element.DisplayFormat);
-                exchangeCount.ConvertValue(new DratedexTypeData(element.RepeatCount), DisplayFormat.Decimal);
+                repeatCount.ConvertValue(new DratedexTypeData(element.RepeatCount), DisplayFormat.Decimal);
 
                 switch (element.ExchangeElementType) {
                     default :
@@ -42,7 +42,7 @@ namespace BaseData
                             BaseDataStrings.WordValue : BaseDataStrings.WordsValue;
 
                         serializedValue.AppendFormat(stringValue,
-                            Enums.EnumDescription(ExchangeElementType.Constant), exchangeCount, typeValue);
+                            Enums.EnumDescription(ExchangeElementType.Constant), repeatCount, typeValue);
 
                         AddComponents(element, serializedValue);
 
@@ -54,7 +54,7 @@ namespace BaseData
                             BaseDataStrings.WordValue : BaseDataStrings.WordsValue;
 
                         serializedValue.AppendFormat(stringValue,
-                            Enums.EnumDescription(ExchangeElementType.Optional), exchangeCount, typeValue);
+                            Enums.EnumDescription(ExchangeElementType.Optional), repeatCount, typeValue);
 
                         AddComponents(element, serializedValue);
 
@@ -65,7 +65,7 @@ namespace BaseData
                             BaseDataStrings.Word : BaseDataStrings.Words;
 
                         serializedValue.AppendFormat(stringValue,
-                            Enums.EnumDescription(element.ExchangeElementType), exchangeCount);
+                            Enums.EnumDescription(element.ExchangeElementType), repeatCount);
 
                         return serializedValue.ToString();
 
@@ -78,7 +78,7 @@ namespace BaseData
                     case ExchangeElementType.DigitalCtl:
                     case ExchangeElementType.AnalogCtl:
                     case ExchangeElementType.PulseCtl:
-                        AddRepeatPoints(element, serializedValue, exchangeCount);
+                        AddRepeatPoints(element, serializedValue, repeatCount);
 
                         return serializedValue.ToString();
 
@@ -87,7 +87,7 @@ namespace BaseData
                     case ExchangeElementType.Mcd :
                     case ExchangeElementType.XMcd :
                     case ExchangeElementType.Soe :
-                        AddRepeatBlocks(element, serializedValue, exchangeCount);
+                        AddRepeatBlocks(element, serializedValue, repeatCount);
 
                         return serializedValue.ToString();
 
@@ -100,9 +100,9 @@ namespace BaseData
                         stringValue = element.RepeatCount == 1 ?
                             BaseDataStrings.Element : BaseDataStrings.Elements;
                         serializedValue.AppendFormat(stringValue,
-                            Enums.EnumDescription(element.ExchangeElementType), exchangeCount);
+                            Enums.EnumDescription(element.ExchangeElementType), repeatCount);
 
-                        AddRepeats(element, serializedValue, exchangeCount);
+                        AddRepeats(element, serializedValue, repeatCount);
 
                         return serializedValue.ToString();
 
@@ -143,7 +143,7 @@ namespace BaseData
         }
         private static void AddRepeatPoints(TSExchangeElement exchangeElement,
                                         StringBuilder serializedValue,
-                                        TSDisplayString exchangeCount)
+                                        TSDisplayString repeatCount)
         {
             switch (exchangeElement.RepeatCount) {
                 case 0 :
@@ -154,19 +154,19 @@ namespace BaseData
                 case 1 :
                     serializedValue.AppendFormat(BaseDataStrings.Point,
                         Enums.EnumDescription(exchangeElement.ExchangeElementType),
-                        exchangeCount);
+                        repeatCount);
                     break;
 
                 default :
                     serializedValue.AppendFormat(BaseDataStrings.Points,
                         Enums.EnumDescription(exchangeElement.ExchangeElementType),
-                        exchangeCount);
+                        repeatCount);
                     break;
             }
         }
         private static void AddRepeatBlocks(TSExchangeElement exchangeElement,
                                         StringBuilder serializedValue,
-                                        TSDisplayString exchangeCount)
+                                        TSDisplayString repeatCount)
         {
             switch (exchangeElement.RepeatCount) {
                 case 0 :
@@ -178,19 +178,19 @@ namespace BaseData
                 case 1 :
                     serializedValue.AppendFormat(BaseDataStrings.Block,
                         Enums.EnumDescription(exchangeElement.ExchangeElementType),
-                        exchangeCount);
+                        repeatCount);
                     break;
 
                 default :
                     serializedValue.AppendFormat(BaseDataStrings.Blocks,
                         Enums.EnumDescription(exchangeElement.ExchangeElementType),
-                        exchangeCount);
+                        repeatCount);
                     break;
             }
         }
         private static void AddRepeats(TSExchangeElement exchangeElement,
                                         StringBuilder serializedValue,
-                                        TSDisplayString exchangeCount)
+                                        TSDisplayString repeatCount)
         {
             switch (exchangeElement.RepeatCount) {
                 case 0 :
@@ -199,12 +199,12 @@ namespace BaseData
 
                 case 1 :
                     serializedValue.AppendFormat(BaseDataStrings.Repetition,
-                        exchangeCount);
+                        repeatCount);
                     break;
 
                 default :
                     serializedValue.AppendFormat(BaseDataStrings.Repetitions,
-                        exchangeCount);
+                        repeatCount);
                     break;
             }
         }

@@ -307,11 +307,11 @@ namespace BaseData
                                     value, objectId,
                                     referenceIndex, referenceCount);
 
-            if (adjust) {   // Adjust all raw value to point to latest element.
-                for (int rawIndex = (parsedElement.Count - 1); rawIndex >= 0; rawIndex--) {
-                    if ((parsedElement[rawIndex].ReferenceIndex == referenceIndex) &&
-                        (parsedElement[rawIndex].ReferenceCount != 0)) {
-                        parsedElement[rawIndex].ReferenceCount = referenceCount;
+            if (adjust) {   // Adjust all parsed values to point to latest element.
+                for (int parsedIndex = (parsedElement.Count - 1); parsedIndex >= 0; parsedIndex--) {
+                    if ((parsedElement[parsedIndex].ReferenceIndex == referenceIndex) &&
+                        (parsedElement[parsedIndex].ReferenceCount != 0)) {
+                        parsedElement[parsedIndex].ReferenceCount = referenceCount;
                     }
                 }
             }
