@@ -81,7 +81,7 @@ namespace BaseData
 		protected DeviceAttributeVariation(DeviceAttributeVariation obj)
 			: this()
 		{
-			// Rejects a null source before any field is touched; both fields are value types, so
+			// Rejects a null source before anything is copied; both fields are value types, so
 			// the clone shares no state with its source.
 			if (obj == null)
 			{

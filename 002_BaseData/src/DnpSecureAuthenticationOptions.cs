@@ -260,8 +260,8 @@ namespace BaseData
 		}
 
 		/// <summary>
-		/// Only the booleans are initialized here; the numeric and enum fields start at their type
-		/// defaults until the constructor assigns them through the properties.
+		/// Only enabled and the test switches are initialized here; the numeric and enum fields start
+		/// at their type defaults until the constructor assigns them through the properties.
 		/// </summary>
 		private bool enabled = false;
 		private uint sessionKeyInterval;

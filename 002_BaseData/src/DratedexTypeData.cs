@@ -982,7 +982,7 @@ namespace BaseData
 		}
 
 		/// <summary>
-		/// 转换为AseSupport.McdData类型
+		/// 转换为McdData类型
 		/// </summary>
 		public static explicit operator McdData (DratedexTypeData value)
 		{
@@ -1002,7 +1002,7 @@ namespace BaseData
 		}
 
 		/// <summary>
-		/// 转换为AseSupport.DigitalData类型
+		/// 转换为DigitalData类型
 		/// </summary>
 		public static explicit operator DigitalData (DratedexTypeData value)
 		{
@@ -1331,7 +1331,7 @@ namespace BaseData
 		}
 
 		/// <summary>
-		/// 转换为AseSupport.McdData类型
+		/// 转换为McdData类型
 		/// </summary>
 		public static McdData ToDratedexMcdData(DratedexTypeData value)
 		{
@@ -1339,7 +1339,7 @@ namespace BaseData
 		}
 
 		/// <summary>
-		/// 转换为AseSupport.DigitalData类型
+		/// 转换为DigitalData类型
 		/// </summary>
 		public static DigitalData ToDratedexDigitalData(DratedexTypeData value)
 		{

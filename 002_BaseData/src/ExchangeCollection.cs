@@ -77,7 +77,7 @@ namespace BaseData
         }
 
         /// <summary>
-        /// Add a range of exchange elements
+        /// Add a range of exchanges
         /// </summary>
         public new void AddRange(IEnumerable<TSExchange> exchanges)
         {

@@ -3,7 +3,7 @@ using System;
 namespace BaseData.Iec101
 {
     /// <summary>
-    /// Attribute that represents the not balanced mode (master or slave).
+    /// Attribute that represents the link mode (balanced, unbalanced or both) a value applies to.
     /// </summary>
     [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field)]
     public sealed class ModeAttribute : Attribute

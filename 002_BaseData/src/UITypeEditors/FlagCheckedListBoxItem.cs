@@ -43,7 +43,7 @@ namespace BaseData.UITypeEditors
 		#endregion
 
 			
-		#region Public methodsA
+		#region Public methods
 		/// <summary>
 		/// Is it a single flage or composite?
 		/// </summary>

@@ -123,7 +123,7 @@ namespace BaseData.WinApi
 			
 			//allocate a null terminated buffer 
 			pszPath = Marshal.AllocHGlobal( 260 * Marshal.SystemDefaultCharSize );
-			//unmanaged call using pointer to IDL root folder and pointer to allocated buffer
+			//unmanaged call using pointer to IDL of the selected folder and pointer to allocated buffer
 
 			bool	pathFound = NativeMethods.SHGetPathFromIDList(
 				pidlPtr,
